@@ -1,0 +1,2 @@
+// log4net 从 App.config 读取配置
+[assembly: log4net.Config.XmlConfigurator(Watch = false)]
