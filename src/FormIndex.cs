@@ -627,7 +627,7 @@ namespace QuariNex
 
         private void button_checkupdate_Click(object sender, EventArgs e)
         {
-            string url = "http://rsync.updates.example/down/netboot_app.txt";
+            string url = DataManager.GetSettingString("updateServer") + "netboot_app.txt";
             //查询要更新的东西
             string value = DataManager.SendRequest(Encoding.UTF8, url);
             JObject jx = (JObject)JsonConvert.DeserializeObject(value);

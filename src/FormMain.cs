@@ -77,7 +77,7 @@ namespace QuariNex
 
         private void btnSetting_Click(object sender, EventArgs e)
         {
-            using (var dlg = new FormSetting())
+            using (var dlg = new FormSoftSetting())
             {
                 dlg.StartPosition = FormStartPosition.CenterScreen;
                 if (dlg.ShowDialog() == DialogResult.OK)
@@ -430,6 +430,10 @@ namespace QuariNex
                 {
                     rig.Stats = 1;
                 }
+                else
+                {
+                    rig.Stats = 0;
+                }
             }
             catch (SocketException)
             {
@@ -597,7 +601,7 @@ namespace QuariNex
 
         private void 添加分组ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            using (var dlg = new FormAddGroup())
+            using (var dlg = new FormGroupAdd())
             {
                 dlg.StartPosition = FormStartPosition.CenterScreen;
                 if (dlg.ShowDialog() == DialogResult.OK)
@@ -662,7 +666,7 @@ namespace QuariNex
         private static bool IsInsideWorkFolder(string target)
         {
             var baseDir = Path.GetFullPath(Program.WorkFolder + "\\");
-            if (!baseDir.EndsWith("\\"))
+            if (!baseDir.EndsWith("\\") && !baseDir.EndsWith("/"))
             {
                 baseDir += "\\";
             }

@@ -46,7 +46,7 @@ namespace QuariNex
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             // CatchException sends UI-thread exceptions to ThreadException instead of the default
             // error dialog. It must be set before any window is created, or it throws
@@ -60,7 +60,8 @@ namespace QuariNex
             Application.EnableVisualStyles();
             // Like the mode above, this must run before the first window is created.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FormIndex());
+            // 参数 main 打开 FormMain
+            Application.Run(args.Length > 0 && args[0] == "main" ? (Form)new FormMain() : new FormIndex());
         }
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)

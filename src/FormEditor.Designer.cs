@@ -1,0 +1,110 @@
+namespace QuariNex
+{
+    partial class FormEditor
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label_ip = new System.Windows.Forms.Label();
+            this.ipAddressControl_ip = new IPAddressControlLib.IPAddressControl();
+            this.label_mac = new System.Windows.Forms.Label();
+            this.textBox_mac = new System.Windows.Forms.TextBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label_ip
+            // 
+            this.label_ip.AutoSize = true;
+            this.label_ip.Location = new System.Drawing.Point(20, 27);
+            this.label_ip.Name = "label_ip";
+            this.label_ip.Size = new System.Drawing.Size(58, 17);
+            this.label_ip.TabIndex = 0;
+            this.label_ip.Text = "IP地址：";
+            // 
+            // ipAddressControl_ip
+            // 
+            this.ipAddressControl_ip.Location = new System.Drawing.Point(91, 24);
+            this.ipAddressControl_ip.Name = "ipAddressControl_ip";
+            this.ipAddressControl_ip.Size = new System.Drawing.Size(200, 23);
+            this.ipAddressControl_ip.TabIndex = 1;
+            // 
+            // label_mac
+            // 
+            this.label_mac.AutoSize = true;
+            this.label_mac.Location = new System.Drawing.Point(20, 67);
+            this.label_mac.Name = "label_mac";
+            this.label_mac.Size = new System.Drawing.Size(65, 17);
+            this.label_mac.TabIndex = 2;
+            this.label_mac.Text = "MAC地址：";
+            // 
+            // textBox_mac
+            // 
+            this.textBox_mac.Location = new System.Drawing.Point(91, 64);
+            this.textBox_mac.Name = "textBox_mac";
+            this.textBox_mac.Size = new System.Drawing.Size(200, 23);
+            this.textBox_mac.TabIndex = 3;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(91, 110);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 28);
+            this.btnOK.TabIndex = 4;
+            this.btnOK.Text = "确定";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(216, 110);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 28);
+            this.btnCancel.TabIndex = 5;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // FormEditor
+            // 
+            this.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(317, 156);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.textBox_mac);
+            this.Controls.Add(this.label_mac);
+            this.Controls.Add(this.ipAddressControl_ip);
+            this.Controls.Add(this.label_ip);
+            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FormEditor";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "编辑";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        private System.Windows.Forms.Label label_ip;
+        private IPAddressControlLib.IPAddressControl ipAddressControl_ip;
+        private System.Windows.Forms.Label label_mac;
+        private System.Windows.Forms.TextBox textBox_mac;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+    }
+}

@@ -1,0 +1,79 @@
+using QuariNex.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace QuariNex
+{
+    public partial class FormEditor : Form
+    {
+        private readonly string _ip;
+        private readonly string _mac;
+
+        public FormEditor(string ip, string mac)
+        {
+            InitializeComponent();
+            _ip = ip;
+            _mac = mac;
+            ipAddressControl_ip.Text = ip;
+            textBox_mac.Text = mac;
+        }
+
+        /// <summary>
+        /// 修改矿机的 IP 和 MAC，同步 dhcpsrv.ini 的绑定和 IPPOOL_1
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string ip = ipAddressControl_ip.Text.Trim();
+            string mac = Global.ToMac(textBox_mac.Text.Trim());
+            if (!Global.IsIp(ip))
+            {
+                MessageBox.Show("请输入正确的IP地址", "提示");
+                return;
+            }
+            if (mac == null)
+            {
+                MessageBox.Show("MAC地址格式不正确", "提示");
+                return;
+            }
+            if (ip != _ip && Data.Data.Rigs.Any(s => s.IP == ip))
+            {
+                MessageBox.Show("该IP已存在", "提示");
+                return;
+            }
+            Helper.Ini.IniWriteValue(_mac, null, null, Global.DhcpIni);
+            Helper.Ini.IniWriteValue(mac, "IPADDR", ip, Global.DhcpIni);
+            ReplacePoolIp(_ip, ip);
+            ZRig rig = Data.Data.Rigs.FirstOrDefault(s => s.IP == _ip);
+            if (rig != null)
+            {
+                rig.IP = ip;
+                rig.Mac = mac;
+            }
+            Global.SaveRigsData();
+            DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// 把 IPPOOL_1 中的 oldIp 换成 newIp：第一项是完整 IP，同网段的缩写项仍只写最后一段
+        /// </summary>
+        private static void ReplacePoolIp(string oldIp, string newIp)
+        {
+            string[] items = Helper.Ini.IniReadValue("SETTINGS", "IPPOOL_1", Global.DhcpIni).Split(',').Select(s => s.Trim()).ToArray();
+            string prefix = items[0].Substring(0, items[0].LastIndexOf('.') + 1);
+            List<string> ips = items.Select((s, i) => i == 0 || s.Contains('.') ? s : prefix + s).ToList();
+            int index = ips.IndexOf(oldIp);
+            if (index < 0) return;
+            ips[index] = newIp;
+            string newPrefix = ips[0].Substring(0, ips[0].LastIndexOf('.') + 1);
+            items[0] = ips[0];
+            for (int i = 1; i < items.Length; i++)
+            {
+                bool shortForm = (i == index || !items[i].Contains('.')) && ips[i].StartsWith(newPrefix);
+                items[i] = shortForm ? ips[i].Substring(newPrefix.Length) : ips[i];
+            }
+            Helper.Ini.IniWriteValue("SETTINGS", "IPPOOL_1", string.Join(",", items), Global.DhcpIni);
+        }
+    }
+}
