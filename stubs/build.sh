@@ -2,6 +2,8 @@
 # Builds the stand-ins for the kkosserver programs (dhcpsrv.exe, web.exe) as native executables
 # with mcs + Debian's mkbundle, so that they show under their own process names.
 # Usage: stubs/build.sh OUTDIR   -> OUTDIR/kkosserver/{dhcpsrv.exe,web.exe,wwwroot/}
+# Stop running copies first: cp then fails with "Text file busy" (a replaced binary would show
+# as "web.exe (deleted)" and Process.GetProcessesByName("web") would no longer find it).
 set -e
 [ -n "$1" ] || { echo "usage: $0 OUTDIR" >&2; exit 2; }
 here=$(cd "$(dirname "$0")" && pwd)

@@ -18,8 +18,11 @@ namespace QuariNex.Tests
     {
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
+        private readonly List<Form> shown = new List<Form>();
         private readonly List<KeyValuePair<Type, Action<Form>>> dialogs = new List<KeyValuePair<Type, Action<Form>>>();
-        private readonly Timer timer = new Timer { Interval = 50 };
+        // Two timers: Mono does not re-enter a timer's Tick, and a dialog's handler may show a message box.
+        private readonly Timer boxes = new Timer { Interval = 50 };
+        private readonly Timer forms = new Timer { Interval = 50 };
         protected readonly string Work;
 
         protected Ui()
@@ -27,8 +30,12 @@ namespace QuariNex.Tests
             Work = Path.Combine(Path.GetTempPath(), "quarinex-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Work);
             Program.WorkFolder = Work;
-            timer.Tick += Tick;
-            timer.Start();
+            // No background scan unless a test asks for one.
+            Scanning(false);
+            boxes.Tick += AnswerBoxes;
+            forms.Tick += RunDialogs;
+            boxes.Start();
+            forms.Start();
         }
 
         public void Dispose()
@@ -38,7 +45,20 @@ namespace QuariNex.Tests
             {
                 form.Close();
             }
-            timer.Stop();
+            boxes.Stop();
+            forms.Stop();
+            // Disposed here, not by the finalizer, which under Mono lays out an owner that is gone.
+            shown.ForEach(f => f.Dispose());
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        protected static void Scanning(bool on)
+        {
+            foreach (var type in new[] { typeof(FormIndex), typeof(FormMain) })
+            {
+                type.GetField("IsUpdating", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, on ? 0 : 1);
+            }
         }
 
         protected string Ini
@@ -54,7 +74,7 @@ namespace QuariNex.Tests
             dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
         }
 
-        private void Tick(object sender, EventArgs e)
+        private void AnswerBoxes(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
             {
@@ -63,13 +83,20 @@ namespace QuariNex.Tests
                 {
                     Messages.Add((string)text.GetValue(form));
                     form.DialogResult = Answer;
-                    continue;
                 }
+            }
+        }
+
+        private void RunDialogs(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+            {
                 int index = dialogs.FindIndex(d => d.Key == form.GetType());
-                if (index >= 0 && form.Modal)
+                if (index >= 0)
                 {
                     var act = dialogs[index].Value;
                     dialogs.RemoveAt(index);
+                    shown.Add(form);
                     act(form);
                 }
             }
