@@ -127,7 +127,8 @@ namespace QuariNex
                 results = User.Rigs.Where(s => s.GroupName == GroupName).ToArray();
             }
 
-            lvFiles.Items.Clear();
+            // 列表转为虚拟模式后不能再 Clear，项目由 listBuffer 提供
+            if (!lvFiles.VirtualMode) lvFiles.Items.Clear();
             //生成ListView项
             foreach (var user in results)
             {

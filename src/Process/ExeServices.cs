@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 
 namespace QuariNex.Process
@@ -17,9 +18,10 @@ namespace QuariNex.Process
             if (exe == null || IsRunning(name)) return;
             System.Diagnostics.Process.Start(new ProcessStartInfo
             {
-                FileName = exe.WorkingDirectory + name + ".exe",
+                // GetFullPath 让 Mono（MONO_IOMAP）把 \ 换成 /，子进程的工作目录不经过这一映射
+                FileName = Path.GetFullPath(exe.WorkingDirectory + name + ".exe"),
                 Arguments = exe.Args,
-                WorkingDirectory = exe.WorkingDirectory,
+                WorkingDirectory = Path.GetFullPath(exe.WorkingDirectory),
                 UseShellExecute = false
             });
         }
