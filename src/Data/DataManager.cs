@@ -11,9 +11,13 @@ namespace QuariNex.Data
     /// </summary>
     public static class DataManager
     {
+        /// <summary>
+        /// 每次从配置文件读取，SetSettingString 保存的值立即可见
+        /// </summary>
         public static string GetSettingString(string key)
         {
-            return ConfigurationManager.AppSettings[key];
+            var setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            return setting == null ? null : setting.Value;
         }
 
         public static void SetSettingString(string key, string value)
@@ -22,7 +26,6 @@ namespace QuariNex.Data
             config.AppSettings.Settings.Remove(key);
             config.AppSettings.Settings.Add(key, value);
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         /// <summary>
