@@ -19,6 +19,8 @@ namespace QuariNex.Tests
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         private readonly List<Form> shown = new List<Form>();
+        private readonly List<System.Diagnostics.Process> started = new List<System.Diagnostics.Process>();
+        protected static readonly string Root = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "/../../");
         private readonly List<KeyValuePair<Type, Action<Form>>> dialogs = new List<KeyValuePair<Type, Action<Form>>>();
         // Two timers: Mono does not re-enter a timer's Tick, and a dialog's handler may show a message box.
         private readonly Timer boxes = new Timer { Interval = 50 };
@@ -49,6 +51,9 @@ namespace QuariNex.Tests
             forms.Stop();
             // Disposed here, not by the finalizer, which under Mono lays out an owner that is gone.
             shown.ForEach(f => f.Dispose());
+            foreach (var process in started.Where(p => !p.HasExited)) process.Kill();
+            new Process.ExeServices().KillProcess("dhcpsrv");
+            new Process.ExeServices().KillProcess("web");
             GC.Collect();
             GC.WaitForPendingFinalizers();
         }
@@ -100,6 +105,67 @@ namespace QuariNex.Tests
                     act(form);
                 }
             }
+        }
+
+        /// <summary>
+        /// Starts a rig stand-in on ip with the given cards; returns its state file.
+        /// </summary>
+        protected string StartRig(string ip, string name, params string[] hashes)
+        {
+            string state = Work + "/" + ip + ".json";
+            File.WriteAllText(state, "{\"ip\":\"" + ip + "\",\"minerName\":\"" + name + "\",\"millId\":\"M-" + ip + "\",\"key\":\"K-2\",\"uContent\":\"\",\"cards\":["
+                + string.Join(",", hashes.Select((h, i) => "{\"gpuHash\":\"" + h + "\",\"temp\":\"6" + i + "\",\"fan\":\"7" + i + "\"}")) + "]}");
+            Run("node", Root + "stubs/rig/rig.js " + state);
+            Until(() => new System.Net.Sockets.TcpClient().ConnectAsync(ip, 22).Wait(1000) , 10000);
+            return state;
+        }
+
+        protected void StopRig(string state)
+        {
+            var rig = started.First(p => p.StartInfo.Arguments.EndsWith(state));
+            rig.Kill();
+            rig.WaitForExit();
+        }
+
+        protected System.Diagnostics.Process Run(string file, string args)
+        {
+            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(file, args) { UseShellExecute = false });
+            started.Add(process);
+            return process;
+        }
+
+        /// <summary>
+        /// Copies the dhcpsrv.exe and web.exe stand-ins into the work folder and writes the DHCP values.
+        /// </summary>
+        protected void Services()
+        {
+            Directory.CreateDirectory(Work + "/kkosserver");
+            foreach (var exe in new[] { "dhcpsrv.exe", "web.exe" })
+            {
+                File.Copy(AppDomain.CurrentDomain.BaseDirectory + "/kkosserver/" + exe, Work + "/kkosserver/" + exe);
+            }
+            File.WriteAllText(Ini, "[SETTINGS]\nIPPOOL_1=127.0.0.2,3\n[GENERAL]\nROUTER_0=127.0.0.1\nDNS_0=127.0.0.1\nDNS_1=127.0.0.1\n");
+        }
+
+        /// <summary>
+        /// Pumps the window messages until cond holds; false after ms.
+        /// </summary>
+        protected static bool Until(Func<bool> cond, int ms)
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                try
+                {
+                    if (cond()) return true;
+                }
+                catch (AggregateException)
+                {
+                }
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return false;
         }
 
         public static T Get<T>(object form, string name)
