@@ -311,10 +311,7 @@ namespace QuariNex
                     list.Add(item);
                 }
             }
-            foreach (var s in list)
-            {
-                listBuffer.Remove(s);
-            }
+            RemoveLvFileItems(list);
             Global.SaveUserData();
             MessageBox.Show("删除完成，共删除 " + count + "项");
             InitFileList();
