@@ -1,6 +1,5 @@
 using QuariNex.Models;
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -60,20 +59,18 @@ namespace QuariNex
         /// </summary>
         private static void ReplacePoolIp(string oldIp, string newIp)
         {
-            string[] items = Helper.Ini.IniReadValue("SETTINGS", "IPPOOL_1", Global.DhcpIni).Split(',').Select(s => s.Trim()).ToArray();
+            string[] items = Helper.Ini.IniReadValue("SETTINGS", "IPPOOL_1", Global.DhcpIni).Split(',');
             string prefix = items[0].Substring(0, items[0].LastIndexOf('.') + 1);
-            List<string> ips = items.Select((s, i) => i == 0 || s.Contains('.') ? s : prefix + s).ToList();
-            int index = ips.IndexOf(oldIp);
-            if (index < 0) return;
-            ips[index] = newIp;
-            string newPrefix = ips[0].Substring(0, ips[0].LastIndexOf('.') + 1);
-            items[0] = ips[0];
-            for (int i = 1; i < items.Length; i++)
+            for (int i = 0; i < items.Length; i++)
             {
-                bool shortForm = (i == index || !items[i].Contains('.')) && ips[i].StartsWith(newPrefix);
-                items[i] = shortForm ? ips[i].Substring(newPrefix.Length) : ips[i];
+                bool shortForm = !items[i].Contains('.');
+                if ((shortForm ? prefix + items[i] : items[i]) == oldIp)
+                {
+                    items[i] = shortForm && newIp.StartsWith(prefix) ? newIp.Substring(prefix.Length) : newIp;
+                    Helper.Ini.IniWriteValue("SETTINGS", "IPPOOL_1", string.Join(",", items), Global.DhcpIni);
+                    return;
+                }
             }
-            Helper.Ini.IniWriteValue("SETTINGS", "IPPOOL_1", string.Join(",", items), Global.DhcpIni);
         }
     }
 }
