@@ -15,10 +15,7 @@ namespace QuariNex.Tests
     {
         private FormIndex Open()
         {
-            var form = new FormIndex();
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Show(new FormIndex());
         }
 
         private static List<ZRig> Grid(FormIndex form)

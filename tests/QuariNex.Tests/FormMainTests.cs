@@ -20,10 +20,7 @@ namespace QuariNex.Tests
                 File.WriteAllText(Work + "/Groups.json", "[{\"Name\":\"A\"},{\"Name\":\"B\"}]");
                 File.WriteAllText(Work + "/Rigs.json", Newtonsoft.Json.JsonConvert.SerializeObject(rigs));
             }
-            var form = new FormMain();
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Show(new FormMain());
         }
 
         private static Rig R(string ip, string file, string group = "A")
@@ -223,6 +220,16 @@ namespace QuariNex.Tests
             StopRig(state);
             Assert.True(Until(() => Rows(form).Single()[4] == "离线", 10000));
             Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void UpdateFetchesNewerFilesInsideTheWorkFolderOnly()
+        {
+            UpdateServer();
+            var form = Open();
+            form.GetType().GetMethod("CheckUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Assert.Equal(File.ReadAllText(Root + "stubs/updates/rigtool.txt"), File.ReadAllText(Work + "/tools/rigtool.txt"));
+            Assert.Equal("rigtool.txt", Updates.Update.LocalUpdates.Single().FileName);
         }
 
         [Fact]

@@ -20,9 +20,7 @@ namespace QuariNex.Tests
         {
             Data.Data.Rigs = ips.Select(ip => new ZRig { IP = ip, Stats = "离线" }).ToList();
             Global.SaveRigsData();
-            var form = new FormIndex();
-            form.Show();
-            return form;
+            return Show(new FormIndex());
         }
 
         private static ZRig Rig(string ip)
@@ -36,15 +34,6 @@ namespace QuariNex.Tests
             {
                 row.Selected = ips.Contains(row.Cells["IP地址"].Value as string);
             }
-        }
-
-        private void UpdateServer()
-        {
-            Run("python3", "-m http.server 8765 --bind 127.0.0.1 --directory " + Root + "stubs/updates");
-            Until(() => DataManager.SendRequest(Encoding.UTF8, "http://127.0.0.1:8765/netboot_app.txt") != "", 10000);
-            DataManager.SetSettingString("updateServer", "http://127.0.0.1:8765/");
-            DataManager.SetSettingString("version", "0");
-            DataManager.SetSettingString("firstUse", "0");
         }
 
         [Fact]

@@ -19,6 +19,7 @@ namespace QuariNex.Tests
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         private readonly List<Form> shown = new List<Form>();
+        private readonly List<Form> windows = new List<Form>();
         private readonly List<System.Diagnostics.Process> started = new List<System.Diagnostics.Process>();
         protected static readonly string Root = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "/../../");
         private readonly List<KeyValuePair<Type, Action<Form>>> dialogs = new List<KeyValuePair<Type, Action<Form>>>();
@@ -43,6 +44,12 @@ namespace QuariNex.Tests
         public void Dispose()
         {
             Answer = DialogResult.OK;
+            foreach (Form form in windows)
+            {
+                // The window's scan thread and config timer would go on into the next test.
+                (Field(form, "UpThread") as System.Threading.Thread)?.Abort();
+                (Field(form, "timer") as System.Timers.Timer)?.Stop();
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Close();
@@ -69,6 +76,17 @@ namespace QuariNex.Tests
         protected string Ini
         {
             get { return Work + "/kkosserver/dhcpsrv.ini"; }
+        }
+
+        /// <summary>
+        /// Shows one of the program's main windows.
+        /// </summary>
+        protected T Show<T>(T window) where T : Form
+        {
+            windows.Add(window);
+            window.Show();
+            Application.DoEvents();
+            return window;
         }
 
         /// <summary>
@@ -120,6 +138,15 @@ namespace QuariNex.Tests
             return state;
         }
 
+        protected void UpdateServer()
+        {
+            Run("python3", "-m http.server 8765 --bind 127.0.0.1 --directory " + Root + "stubs/updates");
+            Until(() => Data.DataManager.SendRequest(System.Text.Encoding.UTF8, "http://127.0.0.1:8765/netboot_app.txt") != "", 10000);
+            Data.DataManager.SetSettingString("updateServer", "http://127.0.0.1:8765/");
+            Data.DataManager.SetSettingString("version", "0");
+            Data.DataManager.SetSettingString("firstUse", "0");
+        }
+
         protected void StopRig(string state)
         {
             var rig = started.First(p => p.StartInfo.Arguments.EndsWith(state));
@@ -168,9 +195,15 @@ namespace QuariNex.Tests
             return false;
         }
 
+        private static object Field(object form, string name)
+        {
+            var field = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return field == null ? null : field.GetValue(form);
+        }
+
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            return (T)Field(form, name);
         }
 
         public static void Set(Form form, string control, string text)
