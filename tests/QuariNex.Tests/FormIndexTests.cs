@@ -23,21 +23,6 @@ namespace QuariNex.Tests
             return ((IEnumerable<ZRig>)Get<DataGridView>(form, "dataGridView1").DataSource).ToList();
         }
 
-        private static void Call(object form, string handler, params object[] args)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-        }
-
-        private static void Select(FormIndex form, params string[] ips)
-        {
-            var grid = Get<DataGridView>(form, "dataGridView1");
-            grid.ClearSelection();
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                row.Selected = ips.Contains(row.Cells["IP地址"].Value as string);
-            }
-        }
-
         private void Seed(params ZRig[] rigs)
         {
             File.WriteAllText(Work + "/Groups.json", "[{\"Name\":\"A\"},{\"Name\":\"B\"}]");

@@ -154,8 +154,7 @@ namespace QuariNex.Tests
             var tree = Get<TreeView>(form, "tvGroups");
             var node = tree.Nodes.Find("B", true)[0];
             Cursor.Position = tree.PointToScreen(new Point(node.Bounds.X + 2, node.Bounds.Y + 2));
-            form.GetType().GetMethod("tvGroups_MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Call(form, "tvGroups_MouseUp", tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal("127.0.0.8", Rows(form).Single()[0]);
 
             OnDialog<FormGroupAdd>(d =>
@@ -200,10 +199,9 @@ namespace QuariNex.Tests
         public void ColumnClicksSortAndReverse()
         {
             var form = Open(R("127.0.0.9", "b"), R("127.0.0.8", "c"), R("127.0.0.7", "a"));
-            var sort = form.GetType().GetMethod("lvFiles_ColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            sort.Invoke(form, new object[] { null, new ColumnClickEventArgs(1) });
+            Call(form, "lvFiles_ColumnClick", null, new ColumnClickEventArgs(1));
             Assert.Equal(new[] { "a", "b", "c" }, Rows(form).Select(r => r[1]));
-            sort.Invoke(form, new object[] { null, new ColumnClickEventArgs(1) });
+            Call(form, "lvFiles_ColumnClick", null, new ColumnClickEventArgs(1));
             Assert.Equal(new[] { "c", "b", "a" }, Rows(form).Select(r => r[1]));
         }
 
@@ -227,7 +225,7 @@ namespace QuariNex.Tests
         {
             UpdateServer();
             var form = Open();
-            form.GetType().GetMethod("CheckUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            Call(form, "CheckUpdate");
             Assert.Equal(File.ReadAllText(Root + "stubs/updates/rigtool.txt"), File.ReadAllText(Work + "/tools/rigtool.txt"));
             Assert.Equal("rigtool.txt", Updates.Update.LocalUpdates.Single().FileName);
         }

@@ -28,14 +28,6 @@ namespace QuariNex.Tests
             return Data.Data.Rigs.First(r => r.IP == ip);
         }
 
-        private static void Select(FormIndex form, params string[] ips)
-        {
-            foreach (DataGridViewRow row in Get<DataGridView>(form, "dataGridView1").Rows)
-            {
-                row.Selected = ips.Contains(row.Cells["IP地址"].Value as string);
-            }
-        }
-
         [Fact]
         public void ServicesStartWhenConfiguredShowTheirLogAndEndOnClose()
         {
@@ -75,7 +67,7 @@ namespace QuariNex.Tests
             Helper.Ini.IniWriteValue("SETTINGS", "IPPOOL_2", "127.0.0.2-127.0.0.9", Ini);
             Helper.Ini.IniWriteValue("AA-AA-AA-AA-AA-02", "IPADDR", "127.0.0.2", Ini);
             Helper.Ini.IniWriteValue("BB-BB-BB-BB-BB-09", "IPADDR", "127.0.0.9", Ini);
-            form.GetType().GetMethod("checkConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            Call(form, "checkConfig", null, null);
             Assert.Equal("AA-AA-AA-AA-AA-02", Rig("127.0.0.2").Mac);
             Assert.Equal(new[] { "SETTINGS", "AA-AA-AA-AA-AA-02" }, Helper.OperateIniFile.ReadSections());
             Assert.Contains("AA-AA-AA-AA-AA-02", File.ReadAllText(Work + "/ZRigs.json"));
@@ -171,9 +163,5 @@ namespace QuariNex.Tests
             Assert.False(File.Exists(Path.GetFullPath(Work + "/../../outside/evil.txt")));
         }
 
-        private static void Call(object form, string method)
-        {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-        }
     }
 }

@@ -201,6 +201,21 @@ namespace QuariNex.Tests
             return field == null ? null : field.GetValue(form);
         }
 
+        protected static void Select(FormIndex form, params string[] ips)
+        {
+            var grid = Get<DataGridView>(form, "dataGridView1");
+            grid.ClearSelection();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                row.Selected = ips.Contains(row.Cells["IP地址"].Value as string);
+            }
+        }
+
+        protected static void Call(object form, string handler, params object[] args)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
         public static T Get<T>(object form, string name)
         {
             return (T)Field(form, name);
