@@ -46,7 +46,6 @@ namespace QuariNex
             this.ClientSize = new System.Drawing.Size(275, 125);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.label_version);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

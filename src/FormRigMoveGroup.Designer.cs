@@ -70,7 +70,6 @@ namespace QuariNex
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.comboBox_group);
             this.Controls.Add(this.label_group);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

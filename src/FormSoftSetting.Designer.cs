@@ -168,7 +168,6 @@ namespace QuariNex
             this.Controls.Add(this.label_mask);
             this.Controls.Add(this.textBox_pool);
             this.Controls.Add(this.label_pool);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -68,7 +68,6 @@ namespace QuariNex
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.textBox_name);
             this.Controls.Add(this.label_name);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -110,7 +110,6 @@ namespace QuariNex
             this.Controls.Add(this.label_mac);
             this.Controls.Add(this.ipAddressControl_ip);
             this.Controls.Add(this.label_ip);
-            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
