@@ -76,7 +76,7 @@ namespace QuariNex
             //开启扫描矿机线程
             UpThread = new Thread(UpdateRigs);
             UpThread.IsBackground = true;
-            UpThread.Start();
+            Shown += (s, e) => UpThread.Start();
 
             InitTimer();
         }
@@ -134,7 +134,7 @@ namespace QuariNex
 
             if (isFirst)
             {
-                InitMillData();
+                Invoke(new MethodInvoker(InitMillData));
                 isFirst = false;
             }
             IsUpdating = 0;
