@@ -134,6 +134,9 @@ namespace QuariNex
 
             if (isFirst)
             {
+                while (runningThreadCount > 0)
+                {
+                }
                 Invoke(new MethodInvoker(InitMillData));
                 isFirst = false;
             }
