@@ -403,7 +403,7 @@ namespace QuariNex
             for (int i = 0; i < rigs.Length; i++)
             {
                 var _rig = rigs[i];
-                runningThreadCount++;
+                Interlocked.Increment(ref runningThreadCount);
 
                 var thread = new Thread(() => Scan(_rig));
                 thread.IsBackground = true;
@@ -442,7 +442,7 @@ namespace QuariNex
                 tc.Close();
                 tc = null;
                 scannedCount++;
-                runningThreadCount--;
+                Interlocked.Decrement(ref runningThreadCount);
             }
         }
 
