@@ -106,6 +106,7 @@ namespace QuariNex
                 }
                 catch (Exception)
                 {
+                    IsUpdating = 0;
                 }
             }
         }
@@ -303,7 +304,7 @@ namespace QuariNex
                         rig.Stats = "离线";
                     }
             }
-            catch (SocketException ex)
+            catch (Exception ex)
             {
             }
             finally
@@ -886,9 +887,9 @@ namespace QuariNex
         {
             foreach (var t in miners)
             {
-                if (!string.IsNullOrEmpty(t.TotalCalculate))
+                if (!string.IsNullOrEmpty(t.TotalCalculate) && Regex.IsMatch(t.TotalCalculate, "[0-9]"))
                 {
-                    t.sortCalu = Regex.Replace(t.TotalCalculate, "[^0-9]+", "");
+                    t.sortCalu = Regex.Match(t.TotalCalculate, "[0-9]+(\\.[0-9]+)?").Value;
                 }
                 else
                 {
@@ -936,12 +937,13 @@ namespace QuariNex
                     ThreadPool.SetMaxThreads(5, 5);
                     Stopwatch sw = new Stopwatch();
                     sw.Start();
+                    CountdownEvent done = new CountdownEvent(ips.Count);
                     foreach (string ip in ips)
                     {
-                        ThreadPool.QueueUserWorkItem(Run, ip);
+                        ThreadPool.QueueUserWorkItem(o => { Run(o); done.Signal(); }, ip);
                     }
 
-                    Thread.Sleep(4000);
+                    done.Wait();
                     sw.Stop();
                     TimeSpan timeSpan = sw.Elapsed;
                     string time = timeSpan.TotalSeconds.ToString("0.00");
@@ -962,12 +964,12 @@ namespace QuariNex
         {
             try
             {
-                using (SshClient clientSsh = new SshClient(obj.ToString(), "root", "<ssh-password>"))
+                using (SshClient clientSsh = new SshClient(obj.ToString(), "root", DataManager.GetSettingString("sshPassword")))
                 {
                     clientSsh.Connect();
                     using (SshCommand cmdSsh = clientSsh.CreateCommand(comm))
                     {
-                        successCount++;
+                        Interlocked.Increment(ref successCount);
                         cmdSsh.CommandTimeout = new TimeSpan(0, 0, 2);
                         cmdSsh.Execute();
                     }
@@ -1087,7 +1089,7 @@ namespace QuariNex
                             {
                                 flag = aa[a] == bb[a];
                             }
-                            if (desc != "desc")
+                            if (desc == "desc")
                             {
                                 return int.Parse(bb[a - 1]).CompareTo(int.Parse(aa[a - 1]));
                             }

@@ -94,7 +94,9 @@ namespace QuariNex.Tests
         [Fact]
         public void WizardSetsTheRangePoolAndRestartsTheScan()
         {
-            Seed();
+            // Enough rigs that the wizard stops the first scan midway.
+            Seed(Enumerable.Range(1, 250).Select(i => new ZRig { IP = "127.0.7." + i, Stats = "离线" }).ToArray());
+            Scanning(true);
             var form = Open();
             var scan = Get<Thread>(form, "UpThread");
             OnDialog<FormConfig>(d =>
@@ -106,10 +108,12 @@ namespace QuariNex.Tests
             });
             Click(form, "button_wizard");
             Assert.Equal("127.0.1.8-127.0.1.10", Helper.Ini.IniReadValue("SETTINGS", "IPPOOL_2", Ini));
-            Assert.Equal(new[] { "127.0.1.8", "127.0.1.9", "127.0.1.10" }, Grid(form).Select(r => r.IP));
-            Assert.All(Grid(form), r => Assert.Equal("B", r.GroupName));
+            Assert.Equal(new[] { "127.0.1.8", "127.0.1.9", "127.0.1.10" }, Grid(form).Take(3).Select(r => r.IP));
+            Assert.All(Grid(form).Take(3), r => Assert.Equal("B", r.GroupName));
             Assert.NotSame(scan, Get<Thread>(form, "UpThread"));
-            Assert.True(Get<Thread>(form, "UpThread").IsAlive);
+            var rig = Grid(form).First();
+            rig.Stats = "在线";
+            Assert.True(Until(() => rig.Stats == "离线", 10000));
         }
 
         [Fact]
@@ -196,7 +200,7 @@ namespace QuariNex.Tests
         [Fact]
         public void HeaderClicksSortInNaturalOrderAndReverse()
         {
-            Seed(new ZRig { IP = "127.0.5.10", RigName = "rig10", Stats = "在线", TotalCalculate = "90 MH/s" },
+            Seed(new ZRig { IP = "127.0.5.10", RigName = "rig10", Stats = "在线", TotalCalculate = "90.5 MH/s" },
                 new ZRig { IP = "127.0.5.9", RigName = "rig2", Stats = "离线", TotalCalculate = "" },
                 new ZRig { IP = "127.0.5.100", RigName = "Rig1", Stats = "在线", TotalCalculate = "120 MH/s" },
                 new ZRig { IP = "127.0.5.11", Stats = "离线" });
@@ -209,9 +213,9 @@ namespace QuariNex.Tests
             };
             Assert.Equal(new[] { "127.0.5.10", "127.0.5.9", "127.0.5.100", "127.0.5.11" }, click(0));
             Assert.Equal(new[] { "127.0.5.11", "127.0.5.100", "127.0.5.9", "127.0.5.10" }, click(0));
-            Assert.Equal(new[] { "127.0.5.9", "127.0.5.10", "127.0.5.11", "127.0.5.100" }, click(3));
             Assert.Equal(new[] { "127.0.5.100", "127.0.5.11", "127.0.5.10", "127.0.5.9" }, click(3));
-            Assert.Equal(new[] { "127.0.5.100", "127.0.5.10", "127.0.5.11", "127.0.5.9" }, click(4));
+            Assert.Equal(new[] { "127.0.5.9", "127.0.5.10", "127.0.5.11", "127.0.5.100" }, click(3));
+            Assert.Equal(new[] { "127.0.5.100", "127.0.5.10", "127.0.5.9", "127.0.5.11" }, click(4));
             var stats = click(1).Select(ip => Data.Data.Rigs.First(r => r.IP == ip).Stats).ToList();
             Assert.Equal(stats.OrderBy(x => x), stats);
             Assert.NotEqual(stats.First(), stats.Last());

@@ -49,8 +49,9 @@ namespace QuariNex.Tests
         {
             StartRig("127.0.0.2", "rig2", "30.5", "31");
             StartRig("127.0.0.3", "rig3", "0");
+            StartRig("127.0.0.5", null, "1");
             Scanning(true);
-            Open("127.0.0.2", "127.0.0.3", "127.0.0.4");
+            var form = Open("127.0.0.2", "127.0.0.3", "127.0.0.4");
             Assert.True(Until(() => Rig("127.0.0.2").RigName == "rig2" && Rig("127.0.0.3").RigName == "rig3" && Rig("127.0.0.4").Stats == "离线", 10000));
             var rig = Rig("127.0.0.2");
             Assert.Equal(new[] { "在线", "61.5", "30.5/31", "60/61", "70/71", "M-127.0.0.2" },
@@ -58,6 +59,10 @@ namespace QuariNex.Tests
             rig = Rig("127.0.0.3");
             Assert.Equal("在线", rig.Stats);
             Assert.Equal("", rig.TotalCalculate + rig.SingleCalculate + rig.Temp + rig.Fans + rig.millID);
+            // A rig that has no name yet answers without minerName.
+            var unnamed = new ZRig { IP = "127.0.0.5" };
+            form.Scan(unnamed);
+            Assert.Equal(new[] { "在线", "1" }, new[] { unnamed.Stats, unnamed.TotalCalculate });
         }
 
         [Fact]

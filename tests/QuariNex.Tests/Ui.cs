@@ -131,7 +131,7 @@ namespace QuariNex.Tests
         protected string StartRig(string ip, string name, params string[] hashes)
         {
             string state = Work + "/" + ip + ".json";
-            File.WriteAllText(state, "{\"ip\":\"" + ip + "\",\"minerName\":\"" + name + "\",\"millId\":\"M-" + ip + "\",\"key\":\"K-2\",\"uContent\":\"\",\"cards\":["
+            File.WriteAllText(state, "{\"ip\":\"" + ip + (name == null ? "" : "\",\"minerName\":\"" + name) + "\",\"millId\":\"M-" + ip + "\",\"key\":\"K-2\",\"uContent\":\"\",\"cards\":["
                 + string.Join(",", hashes.Select((h, i) => "{\"gpuHash\":\"" + h + "\",\"temp\":\"6" + i + "\",\"fan\":\"7" + i + "\"}")) + "]}");
             Run("node", Root + "stubs/rig/rig.js " + state);
             Until(() => new System.Net.Sockets.TcpClient().ConnectAsync(ip, 22).Wait(1000) , 10000);
