@@ -122,9 +122,9 @@ namespace QuariNex
             ZRig[] rigs = Data.Data.Rigs.ToArray();
             for (int i = 0; i < rigs.Length; i++)
             {
-                var gps = rigs[i];
+                var rig = rigs[i];
                 Interlocked.Increment(ref runningThreadCount);
-                Thread thread = new Thread(() => Scan(gps));
+                Thread thread = new Thread(() => Scan(rig));
                 thread.IsBackground = true;
                 thread.Start();
                 Thread.Sleep(10);
@@ -268,12 +268,11 @@ namespace QuariNex
                                         string singleCalc = "";
                                         string temp = "";
                                         string fan = "";
-                                        foreach (JToken value1 in jarray)
+                                        foreach (JToken gpu in jarray)
                                         {
-                                            JObject jobject1 = (JObject) value1;
-                                            singleCalc += jobject1["gpuHash"].ToString() + "/";
-                                            temp += jobject1["temp"].ToString() + "/";
-                                            fan += jobject1["fan"].ToString() + "/";
+                                            singleCalc += gpu["gpuHash"].ToString() + "/";
+                                            temp += gpu["temp"].ToString() + "/";
+                                            fan += gpu["fan"].ToString() + "/";
                                         }
 
                                         if (!string.IsNullOrEmpty(temp))
@@ -311,7 +310,7 @@ namespace QuariNex
             {
                 client.Close();
                 client = null;
-                scannedCount += (float)1;
+                scannedCount++;
                 Interlocked.Decrement(ref runningThreadCount);
                 
             }
@@ -634,10 +633,10 @@ namespace QuariNex
             string url = DataManager.GetSettingString("updateServer") + "netboot_app.txt";
             //查询要更新的东西
             string value = DataManager.SendRequest(Encoding.UTF8, url);
-            JObject jx = (JObject)JsonConvert.DeserializeObject(value);
-            var newversion = jx["version"].ToString();
-            var describe = jx["describe"].ToString();
-            var versionPath = jx["versionPath"].ToString();
+            JObject versionInfo = (JObject)JsonConvert.DeserializeObject(value);
+            var newversion = versionInfo["version"].ToString();
+            var describe = versionInfo["describe"].ToString();
+            var versionPath = versionInfo["versionPath"].ToString();
             if (newversion != DataManager.GetSettingString("version"))
             {
                 if (MessageBox.Show(this, "存在新版本 --" + newversion + "\r\n更新内容：\r\n" + describe, "是否更新下载", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
@@ -763,8 +762,8 @@ namespace QuariNex
             {
                 indexs.Sort();
                 indexs.Reverse();
-                int a = dataGridView1.SelectedRows.Count;
-                if (MessageBox.Show(this, "确定删除选中的" + a + "台矿机吗？", "删除", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
+                int count = dataGridView1.SelectedRows.Count;
+                if (MessageBox.Show(this, "确定删除选中的" + count + "台矿机吗？", "删除", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
                 {
                     //移除设备前处理MAC和IP修改IP地址池
                     for (int i = 0; i < indexs.Count; i++)
@@ -785,8 +784,8 @@ namespace QuariNex
                                 if (poolIP.Contains(','))
                                 {
                                     string[] collection = poolIP.Split(',');
-                                    string[] ppp = collection[0].Split('.');
-                                    string midIp = ppp[0] + "." + ppp[1] + "." + ppp[2] + ".";
+                                    string[] firstIp = collection[0].Split('.');
+                                    string midIp = firstIp[0] + "." + firstIp[1] + "." + firstIp[2] + ".";
                                     string newPoolIp = midIp;
                                     foreach (var item in collection)
                                     {
@@ -828,7 +827,7 @@ namespace QuariNex
                     }
 
                     Global.SaveRigsData();
-                    MessageBox.Show("共" + a + "台矿机移动删除成功！", "提示");
+                    MessageBox.Show("共" + count + "台矿机移动删除成功！", "提示");
                     if (Data.Data.Rigs.Count <= 0)
                     {
                         ClearConfig();
@@ -872,13 +871,13 @@ namespace QuariNex
         private void timerGlobal_Tick_1(object sender, EventArgs e)
         {
            
-            WebLog lg = new WebLog
+            WebLog webLog = new WebLog
             {
                 FileName = Program.WorkFolder + "\\kkosserver\\web.log",
                 //偏移量是从文件头开始
                 Seek = SeekOrigin.Begin
             };
-            List<string> list = lg.GetLines(20);
+            List<string> list = webLog.GetLines(20);
             //最右侧框体显示日志
             tbWebLogs.Lines = list.ToArray();
         }
@@ -1030,17 +1029,17 @@ namespace QuariNex
                     if (column == 0)
                     {
                         //汉化排序
-                        List<ZRig> list1 = Data.Data.Rigs.Where(s => !string.IsNullOrEmpty(s.RigName)).ToList();
-                        List<ZRig> list2 = Data.Data.Rigs.Where(s => string.IsNullOrEmpty(s.RigName)).ToList();
+                        List<ZRig> namedRigs = Data.Data.Rigs.Where(s => !string.IsNullOrEmpty(s.RigName)).ToList();
+                        List<ZRig> unnamedRigs = Data.Data.Rigs.Where(s => string.IsNullOrEmpty(s.RigName)).ToList();
                         List<ZRig> listHZ = new List<ZRig>();
                         List<ZRig> ascHZ = new List<ZRig>();
-                        string[] listName = new string[list1.Count];
-                        for (int i = 0; i < list1.Count; i++)
+                        string[] listName = new string[namedRigs.Count];
+                        for (int i = 0; i < namedRigs.Count; i++)
                         {
-                            listName[i] = list1[i].RigName.ToLower();
+                            listName[i] = namedRigs[i].RigName.ToLower();
                         }
                         Array.Sort(listName, new FileNameComparer1());
-                        List<ZRig> rest = new List<ZRig>(list1);
+                        List<ZRig> rest = new List<ZRig>(namedRigs);
                         for (int i = 0; i < listName.Length; i++)
                         {
                             ZRig match = rest.FirstOrDefault(p => p.RigName.ToLower() == listName[i]);
@@ -1051,11 +1050,11 @@ namespace QuariNex
                         {
                             listHZ.Reverse();
                             ascHZ.AddRange(listHZ);
-                            ascHZ.AddRange(list2);
+                            ascHZ.AddRange(unnamedRigs);
                         }
                         else
                         {
-                            ascHZ.AddRange(list2);
+                            ascHZ.AddRange(unnamedRigs);
                             ascHZ.AddRange(listHZ);
                         }
                         Data.Data.Rigs = ascHZ;
