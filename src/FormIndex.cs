@@ -882,7 +882,7 @@ namespace QuariNex
             tbWebLogs.Lines = list.ToArray();
         }
 
-        public List<ZRig> SortByHurg(List<ZRig> miners, string desc = "desc")
+        public List<ZRig> SortByHashrate(List<ZRig> miners, string desc = "desc")
         {
             foreach (var t in miners)
             {
@@ -910,16 +910,16 @@ namespace QuariNex
         private void 重启ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             comm = "/sellavio/sbin/sreboot";
-            StratCommand("重启");
+            StartCommand("重启");
         }
 
         private void 关机ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             comm = "/sellavio/sbin/sreboot shutdown";
-            StratCommand("关机");
+            StartCommand("关机");
         }
 
-        private void StratCommand(string command)
+        private void StartCommand(string command)
         {
             successCount = 0;
             List<String> ips = new List<string>();
@@ -1099,7 +1099,7 @@ namespace QuariNex
                     }
                     else
                     {
-                        Data.Data.Rigs = SortByHurg(Data.Data.Rigs, desc);
+                        Data.Data.Rigs = SortByHashrate(Data.Data.Rigs, desc);
                         dataGridView1.DataSource = Data.Data.Rigs;
                         Brigs = new BindingList<ZRig>(Data.Data.Rigs);
                     }

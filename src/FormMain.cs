@@ -147,7 +147,7 @@ namespace QuariNex
 
             //检测数据改变项
 
-            var isMetached = false;
+            var isChanged = false;
             if (listBuffer.Count == temp.Count)
             {
                 for (int i = 0; i < listBuffer.Count; i++)
@@ -155,27 +155,27 @@ namespace QuariNex
                     var n = temp.FirstOrDefault(s => s.SubItems[0].Text == listBuffer[i].SubItems[0].Text);
                     if (n == null)
                     {
-                        isMetached = true;
+                        isChanged = true;
                         break;
                     }
                     if (listBuffer[i].SubItems[1].Text != n.SubItems[1].Text)
                     {
-                        isMetached = true;
+                        isChanged = true;
                         break;
                     }
                     if (listBuffer[i].SubItems[2].Text != n.SubItems[2].Text)
                     {
-                        isMetached = true;
+                        isChanged = true;
                         break;
                     }
                     if (listBuffer[i].SubItems[3].Text != n.SubItems[3].Text)
                     {
-                        isMetached = true;
+                        isChanged = true;
                         break;
                     }
                     if (listBuffer[i].SubItems[4].Text != n.SubItems[4].Text)
                     {
-                        isMetached = true;
+                        isChanged = true;
                         break;
                     }
                 }
@@ -183,7 +183,7 @@ namespace QuariNex
             }
             else
             {
-                isMetached = true;
+                isChanged = true;
             }
 
             //排序
@@ -197,7 +197,7 @@ namespace QuariNex
             lvFiles.VirtualMode = true;
 
             //仅仅改变才刷新
-            if (isMetached)
+            if (isChanged)
             {
                 lvFiles.Invalidate();
 
